@@ -1,0 +1,8 @@
+namespace SelleRio
+{
+    public enum AppMode
+    {
+        BarTenderMode,
+        DirectlyPrintMode
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace SelleRio.Data.Repository
+{
+    interface Repository<T>
+    {
+        List<T> getItems();
+        void saveItems(List<T> items);
+    }
+}

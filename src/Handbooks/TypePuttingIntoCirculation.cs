@@ -1,0 +1,9 @@
+namespace SelleRio.Handbooks
+{
+    public enum TypePuttingIntoCirculation
+    {
+        XML,
+        CSV
+    }
+
+}
