@@ -128,5 +128,52 @@ namespace SelleRio
         }
     }
 
+    public class RunnerDirectlty
+    {
+        public async static Task<string> SendToPrint(DataForDataMatrix[] arrayDataForDataMatrix, IProgress<int> progress, CancellationToken ct, LabelSettings labelSettings)
+        {
+            return await Task.Factory.StartNew(() =>
+            {
+                string msg = "";
 
+                int index = 1;
+
+                BitmapCommandData bitmapCz = LabelPrinterHelper.generateBitmapData(Properties.Resources.cz, null);
+                // 113 modules (95 and the writer's margins), two dots each.
+                BarcodeHelper.WidthEAN13 = 2 * 113;
+                Func<string, string> text = value => (value ?? "").Replace("\"", "\\[\"]");
+                Func<int, int, BitmapCommandData, string> bitmap = (x, y, data) => string.Format("BITMAP {0},{1},{2},{3},0,{4}\r\n", x, y, data.WidthInBytes, data.HeightInDots, data.BitmapData);
+
+                foreach (DataForDataMatrix item in arrayDataForDataMatrix)
+                {
+                    ct.ThrowIfCancellationRequested();
+                    BitmapCommandData bitmapDataMatrix = LabelPrinterHelper.generateBitmapData(BarcodeHelper.GetDataMatrix(item.AllCode), null);
+                    BitmapCommandData bitmapEAN13 = LabelPrinterHelper.generateBitmapData(BarcodeHelper.GetEAN13(item.DataEAN13, 56), null);
+                    // Label is 58×29 mm, 464×232 dots: the texts, the EAN-13 and cz on the left, the
+                    // DataMatrix (at most 199 dots a side) on the right.
+                    string commandsForPrint = "SIZE 58 mm, 29 mm\r\n" +
+                        "CLS\r\n" +
+                        "DIRECTION 1\r\n" +
+                        "CODEPAGE 1251\r\n" +
+                        "TEXT 10,16,\"2\",0,1,1,\"" + text(labelSettings?.ProductType?.Name) + "\"\r\n" +
+                        "TEXT 10,40,\"2\",0,1,1,\"" + text(item.Data01CS) + "\"\r\n" +
+                        "TEXT 10,64,\"2\",0,1,1,\"" + text(item.Data21) + "\"\r\n" +
+                        bitmap(10, 96, bitmapEAN13) +
+                        bitmap(10, 160, bitmapCz) +
+                        bitmap(256, 16, bitmapDataMatrix) +
+                        "PRINT 1,1\r\n";
+
+                    if (!LabelPrinterHelper.sendCommandsToPrint(commandsForPrint, Program.AppInfo.PrinterChoosed))
+                    {
+                        if (MessageBox.Show("Ошибка при печати этикетки под номером:" + index + Environment.NewLine + "Принтер \"" + Program.AppInfo.PrinterChoosed + "\" не принял этикетку" + Environment.NewLine + Environment.NewLine + "Для продолжения печати нажмите Ок, для остановки Отмена", "Ошибка", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                            return msg;
+                    }
+                    progress.Report(index);
+                    index++;
+                }
+
+                return msg;
+            }, ct);
+        }
+    }
 }
