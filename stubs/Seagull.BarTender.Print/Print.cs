@@ -90,8 +90,6 @@ namespace Seagull.BarTender.Print
 
     public enum MessageSeverity
     {
-        Info,
-        Warning,
         Error
     }
 }

@@ -1,7 +1,8 @@
 /*
  * Stand-in for WMI (System.Management), which is a Windows service: only the members that
  * Security.CollectActivationData calls. It answers from this machine's own data (host name, DMI
- * files, /proc/cpuinfo); a property it can't read throws, as on a machine whose WMI lacks it.
+ * files, else the kernel's architecture for the model, /proc/cpuinfo); a property it can't read,
+ * such as ProcessorId, throws, as on a machine whose WMI lacks it.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -54,8 +55,7 @@ namespace System.Management
                     {
                         ["Caption"] = Value(g.First(), "model name"),
                         ["NumberOfCores"] = Value(g.First(), "cpu cores"),
-                        ["Family"] = Value(g.First(), "cpu family"),
-                        ["ProcessorId"] = null
+                        ["Family"] = Value(g.First(), "cpu family")
                     })).ToArray());
                 default:
                     throw new ArgumentException("Класс " + className + " не поддерживается");
