@@ -104,14 +104,16 @@ namespace SelleRio
         public static Bitmap GetDataMatrix(string data)
         {
             // Character 29 (ASCII group separator) goes in front of every payload.
-            return GetBitmapDataMatrix(barcodeWriterDataMatrix.Write($"{ (char) 29}" + data));
+            using (Bitmap written = barcodeWriterDataMatrix.Write($"{ (char) 29}" + data))
+                return GetBitmapDataMatrix(written);
         }
         public static Bitmap GetEAN13(string data, int height)
         {
-            Bitmap bitmap = GetBitmapEAN13(barcodeWriterEAN13.Write(data));
-            // The Bitmap size constructor scales the image, so the width is kept and the bars are
-            // stretched to the given height.
-            return new Bitmap(bitmap, bitmap.Width, height);
+            using (Bitmap written = barcodeWriterEAN13.Write(data))
+            using (Bitmap bitmap = GetBitmapEAN13(written))
+                // The Bitmap size constructor scales the image, so the width is kept and the bars are
+                // stretched to the given height.
+                return new Bitmap(bitmap, bitmap.Width, height);
         }
     }
 }

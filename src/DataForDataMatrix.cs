@@ -1,7 +1,7 @@
 /*
  * Wraps one marking code line, which must start with "01", and cuts fixed-position slices out of
  * it: characters 0–14, 0–15, 3–14, and everything from 16 on. Data21 runs from index 16 up to the
- * first character 29. If there is none, indexFirstGS is -1 and Substring throws.
+ * first character 29, or to the end when there is none.
  */
 using System;
 
@@ -14,7 +14,7 @@ namespace SelleRio
         {
             get
             {
-                return AllCode.Substring(16, indexFirstGS - 16);
+                return indexFirstGS < 0 ? AllCode.Substring(16) : AllCode.Substring(16, indexFirstGS - 16);
             }
         }
 

@@ -24,14 +24,17 @@ namespace SelleRio
             {
                 comboBox1.Items.Add(printer);
             }
-            // Throws when no printer is installed, because there is then no index 0.
-            comboBox1.SelectedIndex = 0;
+            if (comboBox1.Items.Count > 0)
+            {
+                comboBox1.SelectedIndex = 0;
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             Bitmap imagePicture = SelleRio.Properties.Resources.cz;
             BitmapCommandData bitmapCommand = LabelPrinterHelper.generateBitmapData(imagePicture, null);
+            imagePicture.Dispose();
             // Label is 58×29 mm; code page 1251 lets the Cyrillic text print. The BITMAP arguments
             // are the x and y position, the width in bytes, the height in dots, mode 0 and the
             // data.
@@ -46,7 +49,7 @@ namespace SelleRio
                 "DMATRIX 241,15,180,180, \"DMATRIX EXAMPLE 1\"\r\n" +
                 "PRINT 1,1\r\n";
 
-            string printTo = comboBox1.SelectedItem.ToString();
+            string printTo = comboBox1.SelectedItem?.ToString();
 
             LabelPrinterHelper.sendCommandsToPrint(commandsForPrint, printTo);
         }

@@ -192,11 +192,8 @@ namespace SelleRio
             {
                 return;
             }
-            // The window edits a copy, so a name it refused does not stay in the list.
-            ProductType edited = new ProductType(item.Name);
-            if (new FormProductTypeDetails(edited).ShowDialog() == DialogResult.OK)
+            if (new FormProductTypeDetails(item).ShowDialog() == DialogResult.OK)
             {
-                item.Name = edited.Name;
                 repositoryProductType.saveItems(productTypes);
                 showProductTypes(item);
             }

@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 using Seagull.BarTender.Print;
 using System;
+using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -108,8 +109,8 @@ namespace SelleRio
                     Cursor.Current = Cursors.WaitCursor;
                     Messages messages;
 
-                    int copies = 10;
-                    format.Print("LabelPrint", copies, out messages);
+                    int waitForCompletionTimeout = 10;
+                    format.Print("LabelPrint", waitForCompletionTimeout, out messages);
 
                     foreach (Seagull.BarTender.Print.Message message in messages)
                     {
@@ -138,7 +139,9 @@ namespace SelleRio
 
                 int index = 1;
 
-                BitmapCommandData bitmapCz = LabelPrinterHelper.generateBitmapData(Properties.Resources.cz, null);
+                BitmapCommandData bitmapCz;
+                using (Bitmap cz = Properties.Resources.cz)
+                    bitmapCz = LabelPrinterHelper.generateBitmapData(cz, null);
                 // 113 modules (95 and the writer's margins), two dots each.
                 BarcodeHelper.WidthEAN13 = 2 * 113;
                 Func<string, string> text = value => (value ?? "").Replace("\"", "\\[\"]");
@@ -147,8 +150,12 @@ namespace SelleRio
                 foreach (DataForDataMatrix item in arrayDataForDataMatrix)
                 {
                     ct.ThrowIfCancellationRequested();
-                    BitmapCommandData bitmapDataMatrix = LabelPrinterHelper.generateBitmapData(BarcodeHelper.GetDataMatrix(item.AllCode), null);
-                    BitmapCommandData bitmapEAN13 = LabelPrinterHelper.generateBitmapData(BarcodeHelper.GetEAN13(item.DataEAN13, 56), null);
+                    BitmapCommandData bitmapDataMatrix, bitmapEAN13;
+                    using (Bitmap dataMatrix = BarcodeHelper.GetDataMatrix(item.AllCode), ean13 = BarcodeHelper.GetEAN13(item.DataEAN13, 56))
+                    {
+                        bitmapDataMatrix = LabelPrinterHelper.generateBitmapData(dataMatrix, null);
+                        bitmapEAN13 = LabelPrinterHelper.generateBitmapData(ean13, null);
+                    }
                     // Label is 58×29 mm, 464×232 dots: the texts, the EAN-13 and cz on the left, the
                     // DataMatrix (at most 199 dots a side) on the right.
                     string commandsForPrint = "SIZE 58 mm, 29 mm\r\n" +

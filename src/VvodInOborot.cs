@@ -11,7 +11,7 @@ namespace SelleRio
             string out_s = "ИНН участника оборота,Версия" + separate + inn + ",2" + separate + "Параметры товаров" + separate + "КИ,КИТУ,Страна производства,Дата регистрации ДТ,Регистрационный номер ДТ,Вид документа подтверждающего соответствие,Номер документа подтверждающего соответствие,Дата документа подтверждающего соответствие";
             foreach (DataForDataMatrix item in arrayDataForDataMatrix){
                 int pos = item.AllCode.IndexOf((char)0x1D);
-                string ki = item.AllCode.Substring(0,pos);
+                string ki = pos < 0 ? item.AllCode : item.AllCode.Substring(0,pos);
 
                 string charactersCSV = "\"'<>&,";
                 bool isCreate = false;
@@ -40,7 +40,7 @@ namespace SelleRio
             foreach (DataForDataMatrix item in arrayDataForDataMatrix)
             {
                 int pos = item.AllCode.IndexOf((char)0x1D);
-                string ki = item.AllCode.Substring(0, pos);
+                string ki = pos < 0 ? item.AllCode : item.AllCode.Substring(0, pos);
                 out_s += "\t\t<product>" + separate + String.Format("\t\t\t<ki><![CDATA[{0}]]></ki>", ki) + separate + "\t\t</product>" + separate;
             }
             out_s += "\t</products_list>";

@@ -18,6 +18,8 @@ namespace SelleRio.Tests
             "0104600000000015215Zq\"fLm2Xa1bZ" + GS + "91EE06" + GS + "92Ybc1def2GhI3jkl4MNO5pqr6STU7vwx8YZa9bcd0EFg1hij2KL="
         };
 
+        public const string WithoutGS = "0104600000000015215Kq8fLm2Xa1bZ";
+
         public static string WriteFile(params string[] lines)
         {
             string path = Path.GetTempFileName();

@@ -1,12 +1,15 @@
 using SelleRio.Data;
+using SelleRio.UI.Handbooks;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 using ZXing;
 
@@ -36,6 +39,45 @@ namespace SelleRio.Tests
                 Assert.Contains("\"" + codes[i].Data21.Replace("\"", "\\[\"]") + "\"", labels[i]);
                 Assert.Equal(Codes.Three[i], DecodeBitmap(labels[i], 256, 16, cp1251).TrimStart(Codes.GS));
             }
+        }
+
+        [Fact]
+        public async Task ACodeWithoutGSPrintsWithTheRestOfTheCodeAsData21()
+        {
+            string printer = "LabelPrinterTest" + Guid.NewGuid().ToString("N");
+            string prn = Path.Combine(Path.GetTempPath(), printer + ".prn");
+            Program.AppInfo = new ApplicationInfo(new ApplicationData() { PrinterChoosed = printer });
+            DataForDataMatrix[] codes = FileHelper.GetDataForDataMatrixFromFile(Codes.WriteFile(Codes.WithoutGS));
+
+            await RunnerDirectlty.SendToPrint(codes, new Progress<int>(), CancellationToken.None, new LabelSettings());
+
+            string label = Encoding.GetEncoding(1251).GetString(File.ReadAllBytes(prn));
+            File.Delete(prn);
+            Assert.Contains("\"215Kq8fLm2Xa1bZ\"", label);
+        }
+
+        [Fact]
+        public void ProductTypeWindowRenamesTheItemOnlyWhenTheNameIsAccepted()
+        {
+            ProductType item = new ProductType("Обувь женская");
+            FormProductTypeDetails form = new FormProductTypeDetails(item);
+            BindingSource source = (BindingSource)typeof(FormProductTypeDetails).GetField("productTypeBindingSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            MethodInfo save = typeof(FormProductTypeDetails).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Closes the refusal's message box once it shows.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer() { Interval = 200 };
+            closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
+            closer.Start();
+
+            ((ProductType)source.Current).Name = "";
+            save.Invoke(form, new object[] { null, EventArgs.Empty });
+            Assert.Equal("Обувь женская", item.Name);
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+            ((ProductType)source.Current).Name = "Обувь мужская";
+            save.Invoke(form, new object[] { null, EventArgs.Empty });
+            closer.Dispose();
+            Assert.Equal("Обувь мужская", item.Name);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
         }
 
         /// <summary>Rebuilds the BITMAP command's picture at x, y, with a light margin, and reads it with ZXing.</summary>

@@ -34,5 +34,14 @@ namespace SelleRio.Tests
             Assert.StartsWith("КИ,КИТУ,", lines[3]);
             Assert.Equal(new[] { "0104600000000015215Kq8fLm2Xa1bZ,,,,,,,", "\"0104600000000015215Pq,fLm2Xa1bZ\",,,,,,,", "\"0104600000000015215Zq\"\"fLm2Xa1bZ\",,,,,,," }, lines.Skip(4));
         }
+
+        [Fact]
+        public void ACodeWithoutGSIsWholeTheKiInXmlAndCsv()
+        {
+            DataForDataMatrix[] codes = FileHelper.GetDataForDataMatrixFromFile(Codes.WriteFile(Codes.WithoutGS));
+
+            Assert.Contains("<ki><![CDATA[" + Codes.WithoutGS + "]]></ki>", VvodInOborot.generateXML(codes, "1234567890"));
+            Assert.EndsWith(Environment.NewLine + Codes.WithoutGS + ",,,,,,,", VvodInOborot.generateCSV(codes, "1234567890"));
+        }
     }
 }

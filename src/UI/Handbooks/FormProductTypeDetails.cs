@@ -17,10 +17,10 @@ namespace SelleRio.UI.Handbooks
         private void btnSave_Click(object sender, EventArgs e)
         {
             ProductType element = (ProductType)this.productTypeBindingSource.Current;
-            this.outItem.Name = element.Name;
             try
             {
-                this.outItem.checkValidation();
+                element.checkValidation();
+                this.outItem.Name = element.Name;
                 this.DialogResult = DialogResult.OK;
             }
             catch(Exception ex)
