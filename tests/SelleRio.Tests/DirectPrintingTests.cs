@@ -20,40 +20,24 @@ namespace SelleRio.Tests
         [Fact]
         public async Task CodesFilePrintsOneLabelEachWithTypeTextsAndDecodableDataMatrix()
         {
-            string printer = "LabelPrinterTest" + Guid.NewGuid().ToString("N");
-            string prn = Path.Combine(Path.GetTempPath(), printer + ".prn");
-            Program.AppInfo = new ApplicationInfo(new ApplicationData() { PrinterChoosed = printer });
-            DataForDataMatrix[] codes = FileHelper.GetDataForDataMatrixFromFile(Codes.WriteFile(Codes.Three));
+            string[] labels = (await PrintCodesFile(new LabelSettings() { ProductType = new ProductType("Обувь женская") }, Codes.Three)).Split(new[] { "PRINT 1,1\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            await RunnerDirectlty.SendToPrint(codes, new Progress<int>(), CancellationToken.None, new LabelSettings() { ProductType = new ProductType("Обувь женская") });
-
-            Encoding cp1251 = Encoding.GetEncoding(1251);
-            string[] labels = cp1251.GetString(File.ReadAllBytes(prn)).Split(new[] { "PRINT 1,1\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            File.Delete(prn);
             Assert.Equal(3, labels.Length);
             for (int i = 0; i < 3; i++)
             {
+                DataForDataMatrix code = new DataForDataMatrix(Codes.Three[i], i + 1);
                 Assert.StartsWith("SIZE 58 mm, 29 mm\r\nCLS\r\nDIRECTION 1\r\nCODEPAGE 1251\r\n", labels[i]);
                 Assert.Contains("\"Обувь женская\"", labels[i]);
-                Assert.Contains("\"" + codes[i].Data01CS + "\"", labels[i]);
-                Assert.Contains("\"" + codes[i].Data21.Replace("\"", "\\[\"]") + "\"", labels[i]);
-                Assert.Equal(Codes.Three[i], DecodeBitmap(labels[i], 256, 16, cp1251).TrimStart(Codes.GS));
+                Assert.Contains("\"" + code.Data01CS + "\"", labels[i]);
+                Assert.Contains("\"" + code.Data21.Replace("\"", "\\[\"]") + "\"", labels[i]);
+                Assert.Equal(Codes.Three[i], DecodeBitmap(labels[i], 256, 16, Encoding.GetEncoding(1251)).TrimStart(Codes.GS));
             }
         }
 
         [Fact]
         public async Task ACodeWithoutGSPrintsWithTheRestOfTheCodeAsData21()
         {
-            string printer = "LabelPrinterTest" + Guid.NewGuid().ToString("N");
-            string prn = Path.Combine(Path.GetTempPath(), printer + ".prn");
-            Program.AppInfo = new ApplicationInfo(new ApplicationData() { PrinterChoosed = printer });
-            DataForDataMatrix[] codes = FileHelper.GetDataForDataMatrixFromFile(Codes.WriteFile(Codes.WithoutGS));
-
-            await RunnerDirectlty.SendToPrint(codes, new Progress<int>(), CancellationToken.None, new LabelSettings());
-
-            string label = Encoding.GetEncoding(1251).GetString(File.ReadAllBytes(prn));
-            File.Delete(prn);
-            Assert.Contains("\"215Kq8fLm2Xa1bZ\"", label);
+            Assert.Contains("\"215Kq8fLm2Xa1bZ\"", await PrintCodesFile(new LabelSettings(), Codes.WithoutGS));
         }
 
         [Fact]
@@ -78,6 +62,20 @@ namespace SelleRio.Tests
             closer.Dispose();
             Assert.Equal("Обувь мужская", item.Name);
             Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        /// <summary>Loads the lines as a codes file and prints them straight to a printer of their own; gives back what it got.</summary>
+        private static async Task<string> PrintCodesFile(LabelSettings labelSettings, params string[] lines)
+        {
+            string printer = "LabelPrinterTest" + Guid.NewGuid().ToString("N");
+            string prn = Path.Combine(Path.GetTempPath(), printer + ".prn");
+            Program.AppInfo = new ApplicationInfo(new ApplicationData() { PrinterChoosed = printer });
+
+            await RunnerDirectlty.SendToPrint(FileHelper.GetDataForDataMatrixFromFile(Codes.WriteFile(lines)), new Progress<int>(), CancellationToken.None, labelSettings);
+
+            string printed = Encoding.GetEncoding(1251).GetString(File.ReadAllBytes(prn));
+            File.Delete(prn);
+            return printed;
         }
 
         /// <summary>Rebuilds the BITMAP command's picture at x, y, with a light margin, and reads it with ZXing.</summary>
