@@ -1,6 +1,6 @@
 namespace SelleRio
 {
-    public enum СharacteristicType
+    public enum CharacteristicType
     {
         Male,
         Female,
