@@ -18,9 +18,7 @@ namespace SelleRio
 
         public static bool IsSoftwareInstalled(string displayName)
         {
-            bool res = false;
-
-            res = GetVersion("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName) != null;
+            bool res = GetVersion("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName) != null;
             if (!res)
             {
                 res = GetVersion("SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName) != null;
@@ -31,9 +29,7 @@ namespace SelleRio
 
         public static string GetVersionSoftwareInstalled(string displayName)
         {
-            string version = null;
-
-            version = GetVersion("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName);
+            string version = GetVersion("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName);
             if (version == null)
             {
                 version = GetVersion("SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall", displayName);
