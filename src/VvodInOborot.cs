@@ -14,16 +14,16 @@ namespace SelleRio
                 string ki = pos < 0 ? item.AllCode : item.AllCode.Substring(0,pos);
 
                 string charactersCSV = "\"'<>&,";
-                bool isCreate = false;
-                foreach (char item2 in charactersCSV)
+                bool needsQuotes = false;
+                foreach (char character in charactersCSV)
                 {
-                    if (ki.Contains(item2.ToString()))
+                    if (ki.Contains(character.ToString()))
                     {
-                        isCreate = true;
+                        needsQuotes = true;
                         break;
                     }
                 }
-                if (isCreate)
+                if (needsQuotes)
                 {
                     ki = ki.Replace("\"", "\"\"");
                     ki = "\""+ki + "\"";
