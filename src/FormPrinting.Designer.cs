@@ -76,7 +76,7 @@ namespace SelleRio
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Working";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormWhait_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormWorking_FormClosing);
             this.Load += new System.EventHandler(this.FormWorking_Load);
             this.ResumeLayout(false);
 

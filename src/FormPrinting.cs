@@ -36,7 +36,7 @@ namespace SelleRio
             this.format = format;
         }
 
-        private void FormWhait_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormWorking_FormClosing(object sender, FormClosingEventArgs e)
         {
             cts.Cancel();
         }
